@@ -44,10 +44,10 @@ namespace Vector.DaVinci.Tests
     public void TokenizesArgumentsAndResponseFiles()
     {
       string file = Path.GetTempFileName();
-      File.WriteAllText(file, "-o \"out dir/x.a2l\"\n--flag\t-v\n");
+      File.WriteAllText(file, "-o \"out dir/x.a2l\" -m\t-n\n--flag\t-v\n");
       List<Exception> reported = new List<Exception>();
 
-      Assert.Equal(new[] { "--name", "value", "-o", "out dir/x.a2l", "--flag", "-v", "last" }, Tokenize(file, reported));
+      Assert.Equal(new[] { "--name", "value", "-o", "out dir/x.a2l", "-m", "-n", "--flag", "-v", "last" }, Tokenize(file, reported));
       Assert.Empty(reported);
 
       using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.None))

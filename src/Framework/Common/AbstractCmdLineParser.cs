@@ -57,8 +57,13 @@ namespace Vector.DaVinci.Framework.Common
                   if (line.Contains("\""))
                   {
                     string[] words = line.Split('\"');
-                    foreach (string word in words)
-                      Lexer.Lex(word);
+                    for (int i = 0; i < words.Length; ++i)
+                    {
+                      // the parts outside the quotes are split at blanks as well
+                      string[] parts = i % 2 == 0 ? words[i].Split(new char[] { ' ', '\t' }) : new string[] { words[i] };
+                      foreach (string word in parts)
+                        Lexer.Lex(word);
+                    }
                   }
                   else
                   {
