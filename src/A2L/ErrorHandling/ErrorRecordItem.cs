@@ -20,11 +20,9 @@ namespace Vector.DaVinci.A2L.ErrorHandling
     /// </summary>
     public ErrorRecordItem(ErrorId id, ErrorSeverityEnum sev, Object[] context)
     {
-      ErrorTextItem txt = ErrorTextRegistry.Instance.Item(id);
-
       m_id = id;
       m_severity = sev;
-      m_text = txt;
+      m_text = ErrorTextRegistry.Instance.Item(id);
 
       if (context != null)
       {

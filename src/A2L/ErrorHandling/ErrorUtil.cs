@@ -23,7 +23,7 @@ namespace Vector.DaVinci.A2L.ErrorHandling
 
       if (!string.IsNullOrEmpty(what))
       {
-        writer.WriteLine("" + what);
+        writer.WriteLine(what);
       }
 
       writer.Flush();

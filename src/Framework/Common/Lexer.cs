@@ -56,8 +56,7 @@ namespace Vector.DaVinci.Framework.Common
       }
       char[] array = new char[token.Count];
       token.CopyTo(array);
-      string newToken = new string(array);
-      Tokens.Add(newToken);
+      Tokens.Add(new string(array));
       token.Clear();
     }
   }
