@@ -75,12 +75,12 @@ namespace Vector.DaVinci.Framework.Common
               }
             }
             // if the file could not be read
-            catch (System.OutOfMemoryException exc)
+            catch (OutOfMemoryException exc)
             {
               report(filename, exc);
             }
             // if the file could not be read
-            catch (System.IO.IOException exc)
+            catch (IOException exc)
             {
               report(filename, exc);
             }

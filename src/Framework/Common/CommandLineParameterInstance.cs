@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 
 namespace Vector.DaVinci.Framework.Common
@@ -61,9 +60,9 @@ namespace Vector.DaVinci.Framework.Common
     /// is enforced.
     /// </summary>
     /// <returns>A HashSet aggregating all the values of the parameter.</returns>
-    public System.Collections.Generic.HashSet<string> StringCollection()
+    public HashSet<string> StringCollection()
     {
-      System.Collections.Generic.HashSet<string> collection = new System.Collections.Generic.HashSet<string>();
+      HashSet<string> collection = new HashSet<string>();
 
       foreach (object o in Values)
       {
